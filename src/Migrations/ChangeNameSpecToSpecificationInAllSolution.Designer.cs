@@ -1,0 +1,28 @@
+namespace VallaLio.Business.Spec.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class ChangeNameSpecToSpecificationInAllSolution : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(ChangeNameSpecToSpecificationInAllSolution));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201807272052485_ChangeNameSpecToSpecificationInAllSolution"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}
