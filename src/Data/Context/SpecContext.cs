@@ -1,6 +1,5 @@
 using System.Data.Entity;
 using System.Data.Entity.ModelConfiguration.Conventions;
-using VallaLio.Seed.NLayer.Data.Audit;
 using VallaLio.Seed.NLayer.Data.EntityFramework;
 using System.Collections.Generic;
 using VallaLio.Seed.NLayer.Data;
